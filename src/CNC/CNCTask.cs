@@ -47,6 +47,7 @@ namespace CNC
 
         private bool DevComStop;
         private Thread ThreadWorking;
+        private Process MDRCCNC_CNCAdapter = Process.GetInstance();
 
         #region 报警设置
         /// <summary>

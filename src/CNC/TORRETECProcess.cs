@@ -506,67 +506,6 @@ namespace CNC
             }
             return false;
         }
-        //X,Y,Z,C,V,A,B
-        private bool TripLimit(SendTrackPoint Point,ref string AxisNumber)
-        {
-            int SegmentNumber;
-            SegmentNumber = 8;
-            // All 8 slots are reset before each check, so no distance from an earlier call carries
-            // over.
-            for (int i = 0; i < SegmentNumber; i++)
-                TORRETECTrack.MultiaxisNearestPoint[i] = new SendTrackPoint();
-            TORRETECTrack.ConstructAxisLimitPointLIst();
-            if (TORRETECTrack.TriggerMultiaxisLimit(Point, TORRETECTrack.MultiaxisNearestPoint))
-            {
-                // The axis with the largest TrackDistance among the first 7 slots is reported.
-                // Ties keep the lower index, and if no distance exceeds 0, index 0 is used.
-                // AxisNumber is written only when a limit trips.
-                int maxAxis = 0;
-                double maxDis = 0;
-                for (int i = 0; i < 7; i++)
-                {
-                    if (TORRETECTrack.MultiaxisNearestPoint[i].TrackDistance > maxDis)
-                    {
-                        maxDis = TORRETECTrack.MultiaxisNearestPoint[i].TrackDistance;
-                        maxAxis = i;
-                    }
-                }
-                switch (maxAxis)
-                {
-                    case (int)CoodinateSystem.XAxisNumber:
-                        AxisNumber = "X";
-                        break;
-                    case (int)CoodinateSystem.YAxisNumber:
-                        AxisNumber = "Y";
-                        break;
-                    case (int)CoodinateSystem.ZAxisNumber:
-                        AxisNumber = "Z";
-                        break;
-                    case (int)CoodinateSystem.CAxisNumber:
-                        AxisNumber = "C";
-                        break;
-                    case (int)CoodinateSystem.VAxisNumber:
-                        AxisNumber = "V";
-                        break;
-                    case (int)CoodinateSystem.AAxisNumber:
-                        AxisNumber = "A";
-                        break;
-                    case (int)CoodinateSystem.BAxisNumber:
-                        AxisNumber = "B";
-                        break;
-                }
-                return true; // Limit
-            }
-            else
-            {
-                return false;
-            }
-        }
-
-        private bool TripLimit(SingleAxisMove move)
-        {
-            return false;
-        }
 
         public void EnableNet(int en)
         {
@@ -909,51 +848,6 @@ namespace CNC
         }
 
       
-        /// <summary>
-        /// 刷新伺服电机抱闸状态
-        /// </summary>
-        private void HoldingBrakeRefresh()
-        {
-            if (isAutomationServo == 0) return;
-          
-
-            
-            if (isAutomationServo == 0) return;
-            try
-            {
-                
-                {
-                    ///GroupId 对于多组配置的系统，如双头皮带机系统，十字型机系统等。设置为-1表示对所有组别。
-                    ASC_SetIntDataArray(CacheId_brake_enable[ASCCalibPara.X_Axis], groupid, 1);
-                    ASC_SetIntDataArray(CacheId_brake_enable[ASCCalibPara.Y_Axis], groupid, 1);
-                    ASC_SetIntDataArray(CacheId_brake_enable[ASCCalibPara.Z_Axis], groupid, 1);
-                    // The 80 ms pause separates writing the three brake enables from reading back
-                    // the servo-on outputs.
-                    System.Threading.Thread.Sleep(80);
-
-                    ASC_GetIntDataArray(CacheId_servo_on_out[ASCCalibPara.X_Axis], groupid, ref ASCCalibPara.nX);
-                    ASC_GetIntDataArray(CacheId_servo_on_out[ASCCalibPara.Y_Axis], groupid, ref ASCCalibPara.nY);
-                    ASC_GetIntDataArray(CacheId_servo_on_out[ASCCalibPara.Z_Axis], groupid, ref ASCCalibPara.nZ);
-
-
-
-                    // If any one of X, Y or Z reports servo-on 0, all three axes are disabled
-                    // together.
-                    if (ASCCalibPara.nX == 0 || ASCCalibPara.nY == 0 || ASCCalibPara.nZ == 0)
-                    {
-                        ASC_SetIntData(CacheId_enable[ASCCalibPara.X_Axis], 0);
-                        ASC_SetIntData(CacheId_enable[ASCCalibPara.Y_Axis], 0);
-                        ASC_SetIntData(CacheId_enable[ASCCalibPara.Z_Axis], 0);
-                    }
-                }
-            }
-            catch (Exception mssg)
-            {
-                // Any failure is shown in a message box and not rethrown.
-                System.Windows.Forms.MessageBox.Show("服控系统初始化失败\r\n"+mssg.ToString());
-            }
-        }
-
         /// <summary>
         /// Splits the straight move between two consecutive line instructions into a dense run of
         /// points. It edits ListInstruction in place while walking it and takes no lock on it.

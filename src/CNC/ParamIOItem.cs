@@ -1,0 +1,6 @@
+namespace Param
+{
+    public class ParamIOItem
+    {
+    }
+}
