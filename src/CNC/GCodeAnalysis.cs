@@ -16,7 +16,7 @@ namespace CNC
         /// <summary>
         /// 0x10000 is 65536.
         /// </summary>
-        const int TaskPageSize = 0x10000;
+        internal const int TaskPageSize = 0x10000;
         const int MaxTaskPage = 512;
         const int MaxFileListCount = 10000;
         /// <summary>

@@ -196,6 +196,10 @@ namespace CNC
 
         public int InitProcess()
         {          
+            ListInstruction = new List<Instruction>();
+            InsListMaxSize = GCodeAnalysis.TaskPageSize;
+            floatVariable = new double[5000];
+            floatVariableExyend = new double[UInt16.MaxValue + 1 - 5000];
             return 0;
         }
         public int DeInitProcess()
@@ -688,6 +692,8 @@ namespace CNC
         }
         public void SetBreakIO(Param.ParamIOItem BreakIn, Param.ParamIOItem BreakOut)
         {
+            HoldingBrake = BreakIn;
+            HoldingBrakeOut = BreakOut;
         }
         public void SetWarningIO(List<AlarmCheckIO> AlarmIO)
         {
