@@ -210,6 +210,7 @@ namespace CNC
         public void SetTaskName(string name) { }
         public void EmcStop()
         {
+            DevCom.Link_F02_EMCStop(devID);
         }
      
         public void SetStart(double x,double y,double z)
