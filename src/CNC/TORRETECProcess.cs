@@ -187,7 +187,7 @@ namespace CNC
         string TaskName;
         SendTrackPoint NewPoint;
 
-        static object ListInsLock;
+        static object ListInsLock = new object();
         SearchTemplate searchTemplate;
         public PrintMessage printMessage;
         static object mutex_GetShowLine;
@@ -243,7 +243,6 @@ namespace CNC
         /// </summary>
         private void RemoveFirst()
         {           
-            ListInsLock = new Object();
             lock (ListInsLock)
             {
                 ListInstruction.RemoveAt(0);
@@ -262,7 +261,6 @@ namespace CNC
                 return;
             if (count <= 0)
                 return;
-            ListInsLock = new Object();
             lock (ListInsLock)
             {
                 ListInstruction.RemoveRange(index, count);
@@ -282,7 +280,6 @@ namespace CNC
                 return 1;
             }
 
-            ListInsLock = new Object();
             lock (ListInsLock)
             {
                 ListInstruction.Add(Ins);
@@ -292,7 +289,6 @@ namespace CNC
         }
         public void ClearIns()
         {
-            ListInsLock = new Object();
             lock (ListInsLock)
             {
                 ListInstruction.Clear();

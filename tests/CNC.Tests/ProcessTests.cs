@@ -1,4 +1,5 @@
 using System.IO;
+using System.Threading.Tasks;
 using CNC;
 using Param;
 using Xunit;
@@ -38,6 +39,10 @@ namespace CNC.Tests
 
             process.ClearIns();
             Assert.Equal(0, process.GetRemain());
+
+            Parallel.For(0, 40000, i => process.AddInstruction(Line(i)));
+            Assert.Equal(40000, process.GetRemain());
+            process.ClearIns();
 
             Assert.NotEqual((int)ASCClass.WorkingStates.ProcessStart, process.GetWorkState());
             process.InstructionStart();
