@@ -536,7 +536,7 @@ namespace CNC
 
         public void LoadRegData(string filename)
         {
-            StreamReader stream;
+            StreamReader stream = null;
             string line;
             int count=0;
             try
@@ -556,15 +556,20 @@ namespace CNC
             catch (Exception msg)
             {
             }
+            finally
+            {
+                if (stream != null)
+                    stream.Close();
+            }
            
         }
         /// <summary>
         /// Writes only floatVariable[0..4999], one per line in current-culture format; the extended
-        /// bank is not saved. Errors are swallowed, so a failed save gives no sign.
+        /// bank is not saved. A failed save throws, once the file is closed.
         /// </summary>
         public void SaveReagData(string filename)
         {
-            StreamWriter stream;
+            StreamWriter stream = null;
            
             try
             {
@@ -578,8 +583,10 @@ namespace CNC
                 stream.Close();
 
             }
-            catch (Exception msg)
+            finally
             {
+                if (stream != null)
+                    stream.Close();
             }
 
         }

@@ -80,6 +80,7 @@ namespace CNC.Tests
 
             process.LoadRegData(file);
             Assert.Equal(1.5, process.GetRegData(1));
+            Assert.ThrowsAny<IOException>(() => process.SaveReagData(Path.Combine(file, "registers.txt")));
         }
 
         [Fact]
