@@ -472,7 +472,7 @@ namespace CNC
                     }
                 }
             }
-            return true;
+            return false;
         }
         /// <summary>
         /// True for index 0, or when CIndex is a non-motion instruction directly after a line or
@@ -847,7 +847,7 @@ namespace CNC
 		    nk.y *= 10;
 		    nk.z *= 10;
 
-            z_height = pt.z - begin.z;
+            z_height = pt.z;
 
             z = (((xpt - o.x) * nk.x) + ((ypt - o.y) * nk.y)) / ((nk.x * nk.x) + (nk.y * nk.y));
 
