@@ -1333,9 +1333,9 @@ namespace CNC
                 }
             }
 
-            int index = -1;
             for (int k = 0; k < B.cols; k++)
             {
+                int index = -1;
                 for (int j = 0; j < A.rows; ++j)
                 {
                     double sum = 0;
@@ -1348,7 +1348,7 @@ namespace CNC
                         }
                         B[j][k] -= sum;
                     }
-                    else if (sum > 0)
+                    else if (B[j][k] != 0)
                     {
                         index = j;
                     }
@@ -1381,12 +1381,13 @@ namespace CNC
         //    Solve system A X = B.  Calls lu().
         private int solve(Matrix A, Matrix B, Matrix X)
         {
-            // Only column 0 of the solved B is appended to X[0]; X is untouched when LU returns 0.
+            // The rows of the solved B replace X's rows; X is untouched when LU returns 0.
             if (LU(A, B) > 0)
             {
+                X.Clear();
                 for (int i = 0; i < B.Count; ++i)
                 {
-                    X[0].Add(B[i][0]);
+                    X.Add(B[i]);
                 }
                 return 1;
             }
@@ -1413,8 +1414,8 @@ namespace CNC
         // Returns 1 if successful, 0 otherwise.
         public int FitSpline(List<double> srcPts, List<double> dstPts)
         {
-            // Returns 0 when both lists are non-empty with different lengths, or when one of them
-            // is empty and srcPts' length differs from gSrcPts.
+            // Returns 0 when both lists are non-empty with different lengths or the fit fails, or
+            // when one of them is empty and srcPts' length differs from gSrcPts or dstPts is empty.
             if (srcPts.Count != 0 && dstPts.Count != 0)
             {
                 if (srcPts.Count != dstPts.Count)
@@ -1423,17 +1424,18 @@ namespace CNC
                 }
                 else
                 {
-                    applyTPS(srcPts, dstPts);
+                    if (applyTPS(srcPts, dstPts) == 0)
+                        return 0;
                 }
             }
-            else if (this.gSrcPts.Count != srcPts.Count)
+            else if (this.gSrcPts.Count != srcPts.Count || dstPts.Count == 0)
             {
                 return 0;
             }
 
 
 
-            for (int itr = 0; itr < 2; ++itr)
+            for (int itr = 0; itr < dstPts.Count; itr += 2)
             {
 
                 double dx = 0, dy = 0;
@@ -1513,9 +1515,9 @@ namespace CNC
         public int applyTPS(List<double> srcPts, List<double> dstPts)
         {
 
-            // n = srcPts.Count counts coordinates, not points: 3 points give n = 6 and a 9 × 9 A.
-            Matrix A = Matrix.zeros(srcPts.Count + 3, srcPts.Count + 3);
-            Matrix B = Matrix.zeros(srcPts.Count + 3, 2);
+            // n = srcPts.Count counts coordinates, not points: 3 points give n = 6 and a 10 × 10 A.
+            Matrix A = Matrix.zeros(srcPts.Count + 4, srcPts.Count + 4);
+            Matrix B = Matrix.zeros(srcPts.Count + 4, 2);
 
             int i, j;
             for (i = 0; i < srcPts.Count; i += 2)
@@ -1548,8 +1550,9 @@ namespace CNC
                 B[k + 1][1] = dstPts[k + 1];
             }
 
-            solve(A, B, this.X);
-
+            if (solve(A, B, this.X) == 0)
+                return 0;
+            this.gSrcPts = new List<double>(srcPts);
             return 1;
         }
 

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using CNC;
+using OpenCvSharp;
 using Xunit;
 
 namespace CNC.Tests
@@ -14,6 +16,20 @@ namespace CNC.Tests
             Assert.Equal(5, a.GetDistanceTo2D(b), 9);
             Assert.Equal(13, a.GetDistanceTo3D(b), 9);
             Assert.Equal(a.GetDistanceTo2D(b), new RLine(a, b).GetLength(), 9);
+        }
+
+        [Fact]
+        public void SplineFitReportsItsRefusedSolveWithoutIndexingPastItsLists()
+        {
+            Point2d[] points = { new Point2d(0, 0), new Point2d(10, 0), new Point2d(0, 10) };
+            TPS tps = new TPS();
+            // LU without pivoting stops at the kernel's zero diagonal, and the fit says so.
+            Assert.Equal(0, tps.setMatrix(points, points));
+
+            Point2d dst = new Point2d(3, 4);
+            Assert.Equal(0, tps.getMatrix(new Point2d(1, 2), ref dst));
+            Assert.Equal(new Point2d(3, 4), dst);
+            Assert.Equal(0, tps.FitSpline(new List<double>(), new List<double>()));
         }
     }
 }
