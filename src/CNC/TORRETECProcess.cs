@@ -298,7 +298,7 @@ namespace CNC
         }
         public int GetRemain()
         {
-            return (int)(this.GetInsListCount());
+            return this.GetInsListCount();
         }
         public void InstructionStart()
         {
@@ -319,7 +319,7 @@ namespace CNC
             {
                 for (index = StartIndex; index < GetInsListCount(); index++)
                 {
-                    if ((int)GetInstruction(index).type == (int)ASCClass.Type.LABel)
+                    if (GetInstruction(index).type == (int)ASCClass.Type.LABel)
                     {
                         if (((InstructionLabel)GetInstruction(index)).addr == Addr)
                         {
@@ -333,7 +333,7 @@ namespace CNC
             {
                 for (index = StartIndex; index >= 0; index--)
                 {
-                    if ((int)GetInstruction(index).type == (int)ASCClass.Type.LABel)
+                    if (GetInstruction(index).type == (int)ASCClass.Type.LABel)
                     {
                         if (((InstructionLabel)GetInstruction(index)).addr == Addr)
                         {
@@ -372,7 +372,7 @@ namespace CNC
             {
                 if (NewPoint != null)
                 {
-                    switch ((int)NewPoint.type)
+                    switch (NewPoint.type)
                     {
                         case (int)ASCClass.Type.LINE_3D:
 
@@ -452,18 +452,18 @@ namespace CNC
         }
         private bool CheckIsEndPoint(int CIndex)
         {
-            for (int i = 1; i < (int)ListInstruction.Count; i++)
+            for (int i = 1; i < ListInstruction.Count; i++)
             {
-                if ((((Instruction)ListInstruction[i - 1]).type != (int)ASCClass.Type.LINE_3D)
-                    && (((Instruction)ListInstruction[i - 1]).type != (int)ASCClass.Type.ARC_CLKWISE_3D)
-                    && (((Instruction)ListInstruction[i - 1]).type != (int)ASCClass.Type.ARC_CTCLKWISE_3D)
+                if ((ListInstruction[i - 1].type != (int)ASCClass.Type.LINE_3D)
+                    && (ListInstruction[i - 1].type != (int)ASCClass.Type.ARC_CLKWISE_3D)
+                    && (ListInstruction[i - 1].type != (int)ASCClass.Type.ARC_CTCLKWISE_3D)
                     )
                 {
                     continue;
                 }
-                if ((((Instruction)ListInstruction[i]).type != (int)ASCClass.Type.LINE_3D)
-                    && (((Instruction)ListInstruction[i]).type != (int)ASCClass.Type.ARC_CLKWISE_3D)
-                    && (((Instruction)ListInstruction[i]).type != (int)ASCClass.Type.ARC_CTCLKWISE_3D)
+                if ((ListInstruction[i].type != (int)ASCClass.Type.LINE_3D)
+                    && (ListInstruction[i].type != (int)ASCClass.Type.ARC_CLKWISE_3D)
+                    && (ListInstruction[i].type != (int)ASCClass.Type.ARC_CTCLKWISE_3D)
                     )
                 {
                     if (CIndex>=i-1)
@@ -485,18 +485,18 @@ namespace CNC
                 return true;
             }
 
-            for (int i = 1; i < (int)ListInstruction.Count; i++)
+            for (int i = 1; i < ListInstruction.Count; i++)
             {
-                if ((((Instruction)ListInstruction[i - 1]).type != (int)ASCClass.Type.LINE_3D)
-                    && (((Instruction)ListInstruction[i - 1]).type != (int)ASCClass.Type.ARC_CLKWISE_3D)
-                    && (((Instruction)ListInstruction[i - 1]).type != (int)ASCClass.Type.ARC_CTCLKWISE_3D)
+                if ((ListInstruction[i - 1].type != (int)ASCClass.Type.LINE_3D)
+                    && (ListInstruction[i - 1].type != (int)ASCClass.Type.ARC_CLKWISE_3D)
+                    && (ListInstruction[i - 1].type != (int)ASCClass.Type.ARC_CTCLKWISE_3D)
                     )
                 {
                     continue;
                 }
-                if ((((Instruction)ListInstruction[i]).type != (int)ASCClass.Type.LINE_3D)
-                    && (((Instruction)ListInstruction[i]).type != (int)ASCClass.Type.ARC_CLKWISE_3D)
-                    && (((Instruction)ListInstruction[i]).type != (int)ASCClass.Type.ARC_CTCLKWISE_3D)
+                if ((ListInstruction[i].type != (int)ASCClass.Type.LINE_3D)
+                    && (ListInstruction[i].type != (int)ASCClass.Type.ARC_CLKWISE_3D)
+                    && (ListInstruction[i].type != (int)ASCClass.Type.ARC_CTCLKWISE_3D)
                     )
                 {
                     if (CIndex== i)
@@ -869,25 +869,25 @@ namespace CNC
             // keeps pointing at the pair's original second instruction.
             for (int i = 1; i < ListInstruction.Count; i++)
             {
-                Instruction MYins = (Instruction)GetInstruction(i - 1);
+                Instruction MYins = GetInstruction(i - 1);
                 if (MYins.type == (int)ASCClass.Type.LINE_3D)
                 {
                     LINE_3D mLINE_3D = (LINE_3D)MYins;
                     #region
-                    Instruction Outs = (Instruction)GetInstruction(i);
+                    Instruction Outs = GetInstruction(i);
                     if (Outs.type == (int)ASCClass.Type.LINE_3D)
                     {
                         LINE_3D Line = (LINE_3D)Outs;
 
                         // Positions are integers in 1/10000 units, so dividing by 10^4 gives the
                         // working unit (125000 → 12.5).
-                        double X1 = (double)mLINE_3D.x / Math.Pow(10.00, 4);
-                        double Y1 = (double)mLINE_3D.y / Math.Pow(10.00, 4);
-                        double Z1 = (double)mLINE_3D.z / Math.Pow(10.00, 4);
+                        double X1 = mLINE_3D.x / Math.Pow(10.00, 4);
+                        double Y1 = mLINE_3D.y / Math.Pow(10.00, 4);
+                        double Z1 = mLINE_3D.z / Math.Pow(10.00, 4);
 
-                        double X2 = (double)Line.x / Math.Pow(10.00, 4);
-                        double Y2 = (double)Line.y / Math.Pow(10.00, 4);
-                        double Z2 = (double)Line.z / Math.Pow(10.00, 4);
+                        double X2 = Line.x / Math.Pow(10.00, 4);
+                        double Y2 = Line.y / Math.Pow(10.00, 4);
+                        double Z2 = Line.z / Math.Pow(10.00, 4);
 
                         RVector rvOne, rvTwo;
                         rvOne.x = X1; rvOne.y = Y1; rvOne.z = Z1;
@@ -902,8 +902,8 @@ namespace CNC
                             float xcut = 2;
 
 
-                            double TX = (double)Line.x / Math.Pow(10.00, 4) - (double)mLINE_3D.x / Math.Pow(10.00, 4);
-                            double TY = (double)Line.y / Math.Pow(10.00, 4) - (double)mLINE_3D.y / Math.Pow(10.00, 4);
+                            double TX = Line.x / Math.Pow(10.00, 4) - mLINE_3D.x / Math.Pow(10.00, 4);
+                            double TY = Line.y / Math.Pow(10.00, 4) - mLINE_3D.y / Math.Pow(10.00, 4);
                             double Length = Math.Sqrt(Math.Pow(TX, 2) + Math.Pow(TY, 2));
                             // Dlen = Length - 4 + 0.03125 = Length - 3.96875. For Length 10, Dlen
                             // = 6.03125 and S = 0.603125, so the first instruction moves 60.3125%
@@ -1089,18 +1089,18 @@ namespace CNC
                 {
                     LINE_6A2 mLINE_6A2 = (LINE_6A2)MYins;
                     #region
-                    Instruction Outs = (Instruction)GetInstruction(i);
+                    Instruction Outs = GetInstruction(i);
                     if (Outs.type == (int)ASCClass.Type.LINE_6A1 || Outs.type == (int)ASCClass.Type.LINE_6A2 || Outs.type == (int)ASCClass.Type.LINE_6A3)
                     {
                         LINE_6A2 Line = (LINE_6A2)Outs;
 
-                        double X1 = (double)mLINE_6A2.x / Math.Pow(10.00, 4);
-                        double Y1 = (double)mLINE_6A2.y / Math.Pow(10.00, 4);
-                        double Z1 = (double)mLINE_6A2.z / Math.Pow(10.00, 4);
+                        double X1 = mLINE_6A2.x / Math.Pow(10.00, 4);
+                        double Y1 = mLINE_6A2.y / Math.Pow(10.00, 4);
+                        double Z1 = mLINE_6A2.z / Math.Pow(10.00, 4);
 
-                        double X2 = (double)Line.x / Math.Pow(10.00, 4);
-                        double Y2 = (double)Line.y / Math.Pow(10.00, 4);
-                        double Z2 = (double)Line.z / Math.Pow(10.00, 4);
+                        double X2 = Line.x / Math.Pow(10.00, 4);
+                        double Y2 = Line.y / Math.Pow(10.00, 4);
+                        double Z2 = Line.z / Math.Pow(10.00, 4);
 
                         RVector rvOne, rvTwo;
                         rvOne.x = X1; rvOne.y = Y1; rvOne.z = Z1;
@@ -1113,8 +1113,8 @@ namespace CNC
                             float xcut = 2;
 
                         
-                            double TX = (double)Line.x / Math.Pow(10.00, 4) - (double)mLINE_6A2.x / Math.Pow(10.00, 4);
-                            double TY = (double)Line.y / Math.Pow(10.00, 4) - (double)mLINE_6A2.y / Math.Pow(10.00, 4);
+                            double TX = Line.x / Math.Pow(10.00, 4) - mLINE_6A2.x / Math.Pow(10.00, 4);
+                            double TY = Line.y / Math.Pow(10.00, 4) - mLINE_6A2.y / Math.Pow(10.00, 4);
                             double Length = Math.Sqrt(Math.Pow(TX, 2) + Math.Pow(TY, 2));
                             double Dlen0 = Length - (2.00 * xcut);
                             double Dlen = Dlen0 + 2 * xcut / 128;
@@ -1465,8 +1465,8 @@ namespace CNC
 
 
                     index = 6;
-                    srcX = Convert.ToDouble((double)((int)(i * 0.5)) != this.gSrcPts.Count);
-                    srcY = Convert.ToDouble((double)((int)((i + 1) * 0.5)) != this.gSrcPts.Count);
+                    srcX = Convert.ToDouble((int)(i * 0.5) != this.gSrcPts.Count);
+                    srcY = Convert.ToDouble((int)((i + 1) * 0.5) != this.gSrcPts.Count);
                     for (int j = 0; j < srcX; j += 2)
                     {
 
