@@ -226,11 +226,7 @@ namespace CNC
 
         private Instruction GetInstruction(int index)
         {
-            Instruction ins;
-
-            ins = ListInstruction[index];
-
-            return ins;
+            return ListInstruction[index];
         }
         private int GetInsListCount()
         {
@@ -515,15 +511,7 @@ namespace CNC
 
         private TrackPoint GetCurrentPoint()
         {
-            TrackPoint point;
-            point.X = 0;
-            point.Y = 0;
-            point.Z = 0;
-            point.C = 0;
-            point.V = 0;
-            point.A = 0;
-            point.B = 0;
-            return point;
+            return new TrackPoint();
         }
         public TrackPoint GetCurrentWorkpiece()
         {
@@ -621,12 +609,9 @@ namespace CNC
 
             double grounddown = OriginalPoint2.GetDistanceTo2D(OriginalPoint1) * OriginalPoint2.GetDistanceTo2D(OriginalPoint1);
 
-            RVector crossPoint = new RVector(0, 0, 0);
-
-
             // RVector is a struct, so this copies OriginalPoint1; later writes to crossPoint leave
             // OriginalPoint1 as it was.
-            crossPoint = OriginalPoint1;
+            RVector crossPoint = OriginalPoint1;
 
             crossPoint.x = OriginalPoint1.x + K * (OriginalPoint2.x - OriginalPoint1.x) / grounddown;
 
@@ -730,10 +715,7 @@ namespace CNC
         /// </summary>
         RVector CalibrationPoint(RVector O1, RVector O2, RVector O3, RVector S1, RVector S2, RVector S3, RVector WP)
         {
-            RVector P;
-            P.x = WP.x;
-            P.y = WP.y;
-            P.z = WP.z;
+            RVector P = WP;
             double XA, YA, XB, YB, XC, YC, XD, YD, r1, r2, r3;
             XA = O1.x;
             YA = O1.y;
@@ -1648,20 +1630,12 @@ namespace CNC
         /// </summary>
         public double GetDistanceTo2D(RVector end)
         {
-            double dis;
-
-            dis = Math.Sqrt(Math.Pow(end.x - x, 2) + Math.Pow(end.y - y, 2));
-
-            return dis;
+            return Math.Sqrt(Math.Pow(end.x - x, 2) + Math.Pow(end.y - y, 2));
         }
 
         public double GetDistanceTo3D(RVector end)
         {
-            double dis;
-            dis = Math.Sqrt(Math.Pow(end.x - x, 2) + Math.Pow(end.y - y, 2) + Math.Pow(end.z - z, 2));
-
-            return dis;
-
+            return Math.Sqrt(Math.Pow(end.x - x, 2) + Math.Pow(end.y - y, 2) + Math.Pow(end.z - z, 2));
         }
 
         public double x, y, z;
