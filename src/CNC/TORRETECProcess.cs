@@ -851,15 +851,15 @@ namespace CNC
             // keeps pointing at the pair's original second instruction.
             for (int i = 1; i < ListInstruction.Count; i++)
             {
-                Instruction MYins = GetInstruction(i - 1);
-                if (MYins.type == (int)ASCClass.Type.LINE_3D)
+                Instruction FirstIns = GetInstruction(i - 1);
+                if (FirstIns.type == (int)ASCClass.Type.LINE_3D)
                 {
-                    LINE_3D mLINE_3D = (LINE_3D)MYins;
+                    LINE_3D mLINE_3D = (LINE_3D)FirstIns;
                     #region
-                    Instruction Outs = GetInstruction(i);
-                    if (Outs.type == (int)ASCClass.Type.LINE_3D)
+                    Instruction SecondIns = GetInstruction(i);
+                    if (SecondIns.type == (int)ASCClass.Type.LINE_3D)
                     {
-                        LINE_3D Line = (LINE_3D)Outs;
+                        LINE_3D Line = (LINE_3D)SecondIns;
 
                         // Positions are integers in 1/10000 units, so dividing by 10^4 gives the
                         // working unit (125000 → 12.5).
@@ -874,12 +874,12 @@ namespace CNC
                         RVector rvOne, rvTwo;
                         rvOne.x = X1; rvOne.y = Y1; rvOne.z = Z1;
                         rvTwo.x = X2; rvTwo.y = Y2; rvTwo.z = Z2;
-                        RLine xOne = new RLine(rvOne, rvTwo);
+                        RLine PairLine = new RLine(rvOne, rvTwo);
 
                         // Length is measured in XY only, because RLine.GetLength ignores z, so a
                         // pure Z move has length 0 and is never split. Only pairs strictly between
                         // 3 and 128 apart are split; exactly 3 or 128 are left alone.
-                        if (3.00 < xOne.GetLength() && xOne.GetLength() < 128.00)
+                        if (3.00 < PairLine.GetLength() && PairLine.GetLength() < 128.00)
                         {
                             float xcut = 2;
 
@@ -1067,14 +1067,14 @@ namespace CNC
                 }
                 // Same split for any mix of LINE_6A1, LINE_6A2 and LINE_6A3, all read through the
                 // LINE_6A2 layout.
-                if (MYins.type == (int)ASCClass.Type.LINE_6A1 || MYins.type == (int)ASCClass.Type.LINE_6A2|| MYins.type == (int)ASCClass.Type.LINE_6A3)
+                if (FirstIns.type == (int)ASCClass.Type.LINE_6A1 || FirstIns.type == (int)ASCClass.Type.LINE_6A2|| FirstIns.type == (int)ASCClass.Type.LINE_6A3)
                 {
-                    LINE_6A2 mLINE_6A2 = (LINE_6A2)MYins;
+                    LINE_6A2 mLINE_6A2 = (LINE_6A2)FirstIns;
                     #region
-                    Instruction Outs = GetInstruction(i);
-                    if (Outs.type == (int)ASCClass.Type.LINE_6A1 || Outs.type == (int)ASCClass.Type.LINE_6A2 || Outs.type == (int)ASCClass.Type.LINE_6A3)
+                    Instruction SecondIns = GetInstruction(i);
+                    if (SecondIns.type == (int)ASCClass.Type.LINE_6A1 || SecondIns.type == (int)ASCClass.Type.LINE_6A2 || SecondIns.type == (int)ASCClass.Type.LINE_6A3)
                     {
-                        LINE_6A2 Line = (LINE_6A2)Outs;
+                        LINE_6A2 Line = (LINE_6A2)SecondIns;
 
                         double X1 = mLINE_6A2.x / Math.Pow(10.00, 4);
                         double Y1 = mLINE_6A2.y / Math.Pow(10.00, 4);
@@ -1087,9 +1087,9 @@ namespace CNC
                         RVector rvOne, rvTwo;
                         rvOne.x = X1; rvOne.y = Y1; rvOne.z = Z1;
                         rvTwo.x = X2; rvTwo.y = Y2; rvTwo.z = Z2;
-                        RLine xOne = new RLine(rvOne, rvTwo);
+                        RLine PairLine = new RLine(rvOne, rvTwo);
 
-                        if (3.00 < xOne.GetLength() && xOne.GetLength() < 128.00)
+                        if (3.00 < PairLine.GetLength() && PairLine.GetLength() < 128.00)
                         {
                            
                             float xcut = 2;
