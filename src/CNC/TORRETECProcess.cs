@@ -599,8 +599,6 @@ namespace CNC
             floatVariable[((int)(GlobalSystemVariableType.YCorr))] = OriginalPoint0.y - SamplingPoint0.y;
             floatVariable[((int)(GlobalSystemVariableType.ZCorr))] = OriginalPoint0.z - SamplingPoint0.z;
 
-            double G = (OriginalPoint2.y - OriginalPoint1.y) * (OriginalPoint3.x - OriginalPoint1.x) - (OriginalPoint2.x - OriginalPoint1.x) * (OriginalPoint3.y - OriginalPoint1.y);
-
             // K is the dot product of (P0 - P1) and (P2 - P1). With grounddown = |P2 - P1|², the
             // lines below give the foot of the perpendicular from P0 onto line P1P2. For P1 (0,0),
             // P2 (10,0) and P0 (3,4): K = 30, grounddown = 100 and crossPoint = (3,0). P1 and P2
