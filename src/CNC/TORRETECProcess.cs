@@ -893,7 +893,7 @@ namespace CNC
                             double S = Dlen / Length;
                             
                             // Only X and Y are interpolated; the rewritten first point keeps its
-                            // own z and extra axes, with index, note and Type set to 0.
+                            // own z and extra axes, with index and note set to 0 and Type LINE_3D.
                             double Sx = TX * S + mLINE_3D.x / Math.Pow(10.00, 4);
                             
                             double Sy = TY * S + mLINE_3D.y / Math.Pow(10.00, 4);
@@ -901,7 +901,7 @@ namespace CNC
                             LINE_3D ListMy;
                             ListMy.index = 0;
                             ListMy.note = 0;
-                            ListMy.Type = 0;
+                            ListMy.Type = (int)ASCClass.Type.LINE_3D;
                             ListMy.x = (int)(Sx * 10000);
                             ListMy.y = (int)(Sy * 10000);
                             ListMy.z = mLINE_3D.z;
@@ -976,11 +976,11 @@ namespace CNC
                                             ListMyQ.note = Line.note;
                                             // Steps keep the first instruction's Type only when
                                             // its index is strictly between 1 and 5000; otherwise
-                                            // Type is 0.
+                                            // it is LINE_3D.
                                             if (1 < mLINE_3D.index && mLINE_3D.index < 5000)
                                                 ListMyQ.Type = mLINE_3D.Type;
                                             else
-                                                ListMyQ.Type = 0;
+                                                ListMyQ.Type = (int)ASCClass.Type.LINE_3D;
 
                                             ListMyQ.x = (int)(qx * 10000);
                                             ListMyQ.y = (int)(qy * 10000);
@@ -1011,7 +1011,7 @@ namespace CNC
                                             if (1 < mLINE_3D.index && mLINE_3D.index < 5000)
                                                 ListMyQ1.Type = mLINE_3D.Type;
                                             else
-                                                ListMyQ1.Type = 0;
+                                                ListMyQ1.Type = (int)ASCClass.Type.LINE_3D;
                                             ListMyQ1.x = (int)(qx1 * 10000);
                                             ListMyQ1.y = (int)(qy1 * 10000);
                                             ListMyQ1.z = (int)(qz1 * 10000);
