@@ -187,7 +187,7 @@ namespace CNC
         #endregion
         private int Listcount = 0;//讯出指令索引
         #region 3DShow
-        private SimulationEnd iq = null;
+        private SimulationEnd simulationEnd = null;
         private bool IsDraw3D = false;
         private static object mutex_GetShowLine = new object();
         private List<SampleCNC3DShow.Line3DData> ListSendedLine = null;
